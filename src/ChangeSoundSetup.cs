@@ -14,28 +14,27 @@ public class ChangeSoundSetup : MonoBehaviour
         GameObject g2 = GameObject.Find("PaL").transform.Find("Soundking").gameObject;//Soundking声道设置
         AudioSource a2 = g2.GetComponent<AudioSource>();
         // Starts at 3 so that both muted also falls through to un-muting both.
-        int temp = 3;
+        int state = 3;//根据当前左右声道决定设置模式
         if (a1.mute==false&&a2.mute==false)//当yamaha和soundking都有声音时设置为1
         {
-            temp = 1;
+            state = 1;
         }
         if (a1.mute == false && a2.mute == true)//yamaha有声音soundking没有时设置为2
         {
-            temp = 2;
+            state = 2;
         }
         if(a1.mute==true&&a2.mute==false)//yamaha没有声音soundking有时3
         {
-            temp = 3;
+            state = 3;
         }
-        int type= temp;//根据当前左右声道决定设置模式
         // Each case sets the next state in the cycle, not the state that was detected.
-        switch (type)//选择声道设置
+        switch (state)//选择声道设置
         {
             case 1: a1.mute = false; a2.mute = true; break;
             case 2:a1.mute = true;a2.mute = false;break;
             case 3:a1.mute = false;a2.mute = false;break;
         }
-        Debug.Log(temp);
+        Debug.Log(state);
     }
     // Start is called before the first frame update
     void Start()
